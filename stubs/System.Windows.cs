@@ -93,8 +93,8 @@ namespace System.Windows.Browser
 
     public class HtmlWindow
     {
-        // No page to run it in: the script goes to standard error, as a browser's console shows it.
-        public object Eval(string code) { Console.Error.WriteLine(code); return null; }
+        // No page to run it in: the script goes to standard error.
+        public void Eval(string code) { Console.Error.WriteLine(code); }
     }
 }
 
